@@ -1,0 +1,6 @@
+namespace Widen.Optimizely.DamConnector.Content
+{
+    public class WidenImageAsset : WidenMediaAsset
+    {
+    }
+}

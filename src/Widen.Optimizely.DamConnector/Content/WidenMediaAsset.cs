@@ -1,0 +1,8 @@
+using EPiServer.Core;
+
+namespace Widen.Optimizely.DamConnector.Content
+{
+    public class WidenMediaAsset : MediaData
+    {
+    }
+}
