@@ -20,12 +20,12 @@ for (var i = 0; i < args.Length; i++)
 {
     var media = args[i] switch { "widen-image" => new WidenImageAsset(), "widen" => new WidenMediaAsset(), _ => new MediaData() };
     media.ContentLink = new ContentReference(i + 1);
-    repository[media.ContentLink] = media;
+    if (args[i] != "deleted") repository[media.ContentLink] = media;
     entry.CommerceMediaCollection.Add(new CommerceMedia { AssetLink = media.ContentLink });
     Console.WriteLine($"Media {i + 1}: {new WidenCommerceMediaModelConverter().GetMediaThumbnailUrl(media)}");
 }
 
-var resolver = new WidenThumbnailUrlResolver(repository, null, new AssetUrlResolver(repository), null, null, null);
+var resolver = new WidenThumbnailUrlResolver(repository, null, new AssetUrlResolver(), null, null, null);
 Console.WriteLine($"Entry: {resolver.GetThumbnailUrl(entry, "Thumbnail")}");
 var allowedTypes = new WidenCommerceMediaCollectionEditorDescriptor(null, null).AllowedTypes;
 Console.WriteLine($"Allowed: {string.Join(", ", allowedTypes.Select(type => type.FullName))}");

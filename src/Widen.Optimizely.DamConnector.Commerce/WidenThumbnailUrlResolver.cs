@@ -32,7 +32,7 @@ namespace Widen.Optimizely.DamConnector.Commerce
             var url = _assetUrlResolver.GetAssetUrl<IContentMedia>(content, (CommerceMedia selectedItem) =>
             {
                 var widenAsset =
-                    _contentLoader.Get<IContent>(selectedItem.AssetLink) as WidenImageAsset; // let's assume that only images have thumbnails.
+                    _contentLoader.TryGet(selectedItem.AssetLink, out WidenImageAsset asset) ? asset : null; // let's assume that only images have thumbnails.
                 return widenAsset != null ? $"/widen-asset-thumbnail/{widenAsset.ContentLink}" : null;
             });
 

@@ -8,8 +8,8 @@ using Microsoft.Extensions.DependencyInjection;
 
 namespace EPiServer
 {
-  public interface IContentLoader { T Get<T>(ContentReference contentLink); }
-  public class InMemoryContentRepository : Dictionary<ContentReference, IContent>, IContentLoader { public T Get<T>(ContentReference contentLink) => (T)this[contentLink]; }
+  public interface IContentLoader { bool TryGet<T>(ContentReference contentLink, out T content); }
+  public class InMemoryContentRepository : Dictionary<ContentReference, IContent>, IContentLoader { public bool TryGet<T>(ContentReference contentLink, out T content) => (content = TryGetValue(contentLink, out var item) && item is T found ? found : default) != null; }
 }
 namespace EPiServer.Core
 {
@@ -55,10 +55,9 @@ namespace EPiServer.Commerce.Catalog.ContentTypes
 namespace EPiServer.Commerce.Catalog
 {
   public class AssetUrlConventions { }
-  public class AssetUrlResolver(IContentLoader contentLoader)
+  public class AssetUrlResolver
   {
-    public string GetAssetUrl<T>(IAssetContainer content, Func<CommerceMedia, string> getUrl) =>
-      content.CommerceMediaCollection.Where(media => contentLoader.Get<IContent>(media.AssetLink) is T).Select(getUrl).FirstOrDefault();
+    public string GetAssetUrl<T>(IAssetContainer content, Func<CommerceMedia, string> getUrl) => content.CommerceMediaCollection.Select(getUrl).FirstOrDefault();
   }
   public class ThumbnailUrlResolver(IContentLoader contentLoader, IBlobResolver blobResolver, AssetUrlResolver assetUrlResolver, Web.Routing.IUrlResolver urlResolver,
     Framework.Modules.IModuleResourceResolver moduleResourceResolver, Web.IVirtualPathResolver virtualPathResolver)
